@@ -24,7 +24,7 @@ public static class Program
         for (string tap; !Application.quitCalled && (tap = Console.ReadLine()) != null;)
         {
             Input.keyUp = tap == "back" ? KeyCode.Escape : null;
-            if (tap == "start") game.OnStart();
+            if (tap == "start" && !panel2.activeSelf) game.OnStart();
             else if (tap == "left" && left.interactable) game.NextPage(-1);
             else if (tap == "right" && right.interactable) game.NextPage(1);
             else if (float.TryParse(tap, out var seconds)) foreach (var script in scripts) script.PassTime(seconds);

@@ -12,6 +12,7 @@ public class GameManager : MonoBehaviour
     [SerializeField] private Button _leftButton, _rightButton;
     [SerializeField] private Text _guideText;
     [SerializeField] private string[] _infoText;
+    private bool _splashShown;
 
     private int _pageNumber;
     public int PageNumber
@@ -85,8 +86,9 @@ public class GameManager : MonoBehaviour
 
     void OnGUI()
     {
-        if (EnableAds)
+        if (EnableAds && !_splashShown)
         {
+            _splashShown = true;
             StartApp.StartAppWrapper.showSplash();
         }
     }

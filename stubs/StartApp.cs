@@ -8,7 +8,7 @@ public static class StartAppWrapper
     public enum BannerType { AUTOMATIC }
     public enum BannerPosition { BOTTOM }
 
-    public static bool adReady, adShowing, splashShown;
+    public static bool adReady, adShowing;
 
     public static void init() { }
 
@@ -22,11 +22,7 @@ public static class StartAppWrapper
         Console.WriteLine("ad: interstitial");
     }
 
-    public static void showSplash()
-    {
-        if (!splashShown) Console.WriteLine("ad: splash");
-        splashShown = true;
-    }
+    public static void showSplash() => Console.WriteLine("ad: splash");
 
     public static void addBanner(BannerType type, BannerPosition position) => Console.WriteLine($"ad: banner at {position}");
 

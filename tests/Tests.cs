@@ -10,7 +10,7 @@ public class Tests
     // Runs the guide on pages A, B, C from a clean state: its lines, and the taps left unread.
     static (string[] lines, string unread) Run(string ads, string taps)
     {
-        adReady = adShowing = splashShown = Application.quitCalled = false;
+        adReady = adShowing = Application.quitCalled = false;
         var input = new StringReader(taps.Replace(' ', '\n'));
         var output = new StringWriter();
         Console.SetIn(input);
@@ -30,8 +30,8 @@ public class Tests
     public void BannerThenAnInterstitialAfterEachDelay()
     {
         // The delay is 5 to 9 seconds; a page-turn interstitial may come first.
-        Assert.Equal(new[] { "ad: banner at BOTTOM", "ad: splash", "page 1: A", "page 1: A", "ad: interstitial", "page 1: A", "ad: interstitial" },
-            Run("ads", "start 4 5 9").lines.SkipWhile(line => line == "ad: interstitial").Take(7));
+        Assert.Equal(new[] { "ad: banner at BOTTOM", "ad: splash", "page 1: A", "page 1: A", "page 1: A", "ad: interstitial", "page 1: A", "ad: interstitial" },
+            Run("ads", "start start 4 5 9").lines.SkipWhile(line => line == "ad: interstitial").Take(8));
     }
 
     [Fact]
